@@ -1,0 +1,18 @@
+using Connecting.Core;
+using DevExpress.Web;
+using DevExpress.Web.Office;
+using DevExpress.XtraPrinting.Native;
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace Connecting.Web
+{
+    public partial class Default : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+        }
+    }
+}

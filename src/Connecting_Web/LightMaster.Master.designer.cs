@@ -1,0 +1,8 @@
+namespace Connecting_Web
+{
+
+    public partial class LightMaster
+    {
+        protected global::System.Web.UI.WebControls.ContentPlaceHolder MainContent;
+    }
+}

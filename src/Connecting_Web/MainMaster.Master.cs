@@ -1,0 +1,19 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using DevExpress.Web;
+using Connecting.Core;
+
+namespace Connecting_Web
+{
+    public partial class MainMaster : System.Web.UI.MasterPage
+    {
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+        }
+    }
+
+
+}
