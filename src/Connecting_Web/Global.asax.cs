@@ -1,5 +1,4 @@
 using Connecting.Core;
-using DevExpress.Web.Native;
 using System;
 using System.Globalization;
 using System.Linq;

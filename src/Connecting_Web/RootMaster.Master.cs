@@ -1,6 +1,5 @@
 using Connecting_Web;
 using DevExpress.Web;
-using DevExpress.XtraPrinting.Native;
 using System;
 using System.Web;
 using System.Web.UI;

@@ -1,7 +1,5 @@
 using Connecting.Core;
 using DevExpress.Web;
-using DevExpress.Web.Office;
-using DevExpress.XtraPrinting.Native;
 using System;
 using System.Web;
 using System.Web.UI;

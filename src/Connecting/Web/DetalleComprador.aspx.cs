@@ -1,6 +1,5 @@
 using Connecting.Core;
 using DevExpress.Web;
-using DevExpress.XtraPrinting.Native;
 using System;
 using System.Linq;
 using System.Web;

@@ -1,7 +1,6 @@
 using Connecting.Core;
 using DevExpress.Web;
 using DevExpress.Web.Data;
-using DevExpress.Web.Internal;
 using System;
 using System.Web;
 using System.Web.UI;

@@ -1,0 +1,1 @@
+<%@ Application Inherits="Connecting_Web.Global_asax" Language="C#" %>
