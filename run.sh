@@ -37,6 +37,7 @@ http {
     fastcgi_temp_path $run/fastcgi;
     server {
         listen 127.0.0.1:8080;
+        charset utf-8;
         root $top/src/Connecting_Web;
         location = / { return 302 /FormLogin.aspx; }
         location / {

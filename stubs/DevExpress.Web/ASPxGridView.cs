@@ -131,7 +131,7 @@ namespace DevExpress.Web
 
         private object Valor(object fila, string campo)
         {
-            return fila == null ? null : DataBinder.GetPropertyValue(fila, campo);
+            return fila == null || campo == null ? null : DataBinder.GetPropertyValue(fila, campo);
         }
 
         private T Argumentos<T>(string clave) where T : ASPxDataEventArgs, new()

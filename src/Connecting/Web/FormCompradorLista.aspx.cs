@@ -62,7 +62,7 @@ namespace Connecting.Web
                 {
                     Comprador = new MmtComprador();
 
-                    Response.Redirect("PerfilCompradorGenerales.aspx?Id=" + Config.Usuario.IdPerfil);
+                    Response.Redirect("DetalleComprador.aspx?Id=" + Config.Usuario.IdPerfil);
                 }
 
                 gridComprador.JSProperties["cpMsgError"] = string.Empty;
@@ -81,7 +81,7 @@ namespace Connecting.Web
                 {
                     Comprador = new MmtComprador();
 
-                    var url = "PerfilCompradorGenerales.aspx";
+                    var url = "DetalleComprador.aspx";
 
                     Config.Usuario.IdPerfil = e.KeyValue == null ? 0 : int.Parse(e.KeyValue.ToString());
 
@@ -89,7 +89,7 @@ namespace Connecting.Web
 
                     Config.Usuario.NombrePerfil = e.Value == null ? string.Empty : e.Value.ToString();
 
-                    ASPxWebControl.RedirectOnCallback(url);
+                    ASPxWebControl.RedirectOnCallback(url + "?Id=" + Config.Usuario.IdPerfil);
                 }
             }
             catch (Exception ex)

@@ -57,6 +57,7 @@ namespace Connecting.Web
             {
                 case 1:
                     usuario.FillAd();
+                    usuario.Clave = txtClave.Text;
 
                     Session["Configuracion"] = new ConfiguracionApp(usuario);
 
@@ -75,7 +76,7 @@ namespace Connecting.Web
                     {
                         if (usuario.EsClaveTemporal.Equals("S") || !usuario.ClaveVigente())
                         {
-                            Response.Redirect("FormContraseniaCambio.aspx");
+                            Response.Redirect("FormCambiarClave.aspx");
                         }
                         else
                         {
