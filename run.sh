@@ -14,9 +14,9 @@ stop() {
 }
 
 start() {
-    dpkg -s mono-devel mono-fastcgi-server4 nginx-light postgresql >/dev/null 2>&1 || {
+    dpkg -s mono-devel mono-fastcgi-server4 nginx-light postgresql curl >/dev/null 2>&1 || {
         apt-get update
-        DEBIAN_FRONTEND=noninteractive apt-get install -y mono-devel mono-fastcgi-server4 nginx-light postgresql
+        DEBIAN_FRONTEND=noninteractive apt-get install -y mono-devel mono-fastcgi-server4 nginx-light postgresql curl
     }
     stop
     pg_ctlcluster 15 main start 2>/dev/null || true
