@@ -236,6 +236,7 @@ namespace DevExpress.Web
                     writer.Write("<td>");
                     var cmd = col as GridViewCommandColumn;
                     var dataCol = col as GridViewDataColumn;
+                    var valor = dataCol == null ? null : Valor(filas[i], dataCol.FieldName);
                     if (cmd != null)
                     {
                         if (cmd.ShowEditButton) Enlace(writer, "Edit:" + clave, "Editar");
@@ -243,10 +244,10 @@ namespace DevExpress.Web
                     }
                     else if (dataCol.DataItemTemplate != null)
                         Controls.OfType<GridViewDataItemTemplateContainer>().First(c => c.VisibleIndex == i && c.Column == dataCol).RenderControl(writer);
-                    else if (Valor(filas[i], dataCol.FieldName) is bool)
-                        writer.Write("<input type=\"checkbox\" disabled{0} />", (bool)Valor(filas[i], dataCol.FieldName) ? " checked" : "");
+                    else if (valor is bool)
+                        writer.Write("<input type=\"checkbox\" disabled{0} />", (bool)valor ? " checked" : "");
                     else
-                        writer.Write(HttpUtility.HtmlEncode(Convert.ToString(Valor(filas[i], dataCol.FieldName))));
+                        writer.Write(HttpUtility.HtmlEncode(Convert.ToString(valor)));
                     writer.Write("</td>");
                 }
                 writer.Write("</tr>");
