@@ -37,7 +37,7 @@ namespace Connecting.Tests
             Assert.Contains("Usuario no valido", s.Html);
             s.Login("", "Otra1");
             Assert.EndsWith("/FormLogin.aspx", s.Url);
-            Assert.Matches("id=\"lblError\"[^>]*>[^<]+<", s.Html);
+            Assert.Contains("Usuario no valido", s.Html);
             Assert.EndsWith("/FormCambiarClave.aspx", new Sitio().Login(NuevoUsuario("Temporal1", "S"), "Temporal1").Url);
             var vencido = NuevoUsuario("Clave1");
             Sql("update seg_usuario set fechavencimiento = now() - interval '1 day' where idusuario = @p0", vencido);

@@ -35,6 +35,7 @@ namespace Connecting.Web
                 var objsegusuario = new SegUsuario(Config.Usuario.IdUsuario);
                 objsegusuario.Clave = SIE.Tools.Encript.Encriptar(txtNuevaClave.Text);
                 objsegusuario.CambiarContraseñaExterno();
+                Config.Usuario.Clave = objsegusuario.Clave;
 
                 return Resources.recGlobales.CambiarClaveFinal;
                 

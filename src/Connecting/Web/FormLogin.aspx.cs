@@ -117,6 +117,11 @@ namespace Connecting.Web
 
                 using (UserPrincipal oUserPrincipal = UserPrincipal.FindByIdentity(pc, pUsuario.IdUsuario))
                 {
+                    if (oUserPrincipal == null)
+                    {
+                        return usuarioValido;
+                    }
+
                     pUsuario.CorreoElectronico = oUserPrincipal.EmailAddress;
                     pUsuario.NombreUsuario = string.Format("{0} {1} {2} ", oUserPrincipal.GivenName, oUserPrincipal.MiddleName, oUserPrincipal.Surname);
                     pUsuario.FechaModifica = DateTime.Now;
