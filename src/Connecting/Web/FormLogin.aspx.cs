@@ -1,4 +1,5 @@
 using Connecting.Core;
+using Connecting_Web;
 using System;
 using System.DirectoryServices.AccountManagement;
 using System.Web;
@@ -55,7 +56,7 @@ namespace Connecting.Web
 
             switch (usuario.TipoUsuario)
             {
-                case 1:
+                case (int)Global_asax.TipoUsuario.ActiveDirectory:
                     usuario.FillAd();
                     usuario.Clave = txtClave.Text;
 
@@ -67,7 +68,7 @@ namespace Connecting.Web
                     }
 
                     break;
-                case 2:
+                case (int)Global_asax.TipoUsuario.Externo:
                     usuario.FillExterno();
 
                     Session["Configuracion"] = new ConfiguracionApp(usuario);
