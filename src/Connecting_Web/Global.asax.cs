@@ -59,8 +59,8 @@ namespace Connecting_Web
 
         private void SetCulture(string lang)
         {
-            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(lang);
-            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(lang);
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(lang);
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(lang);
         }
 
         public static string GetCurrentLanguage()
@@ -70,7 +70,7 @@ namespace Connecting_Web
 
             var idioma = HttpContext.Current.Request.Cookies["Idioma"];
             if (idioma != null)
-                culture = HttpContext.Current.Request.Cookies["Idioma"].Value;
+                culture = idioma.Value;
 
             return culture;
         }
