@@ -81,15 +81,13 @@ namespace Connecting.Web
                 {
                     Comprador = new MmtComprador();
 
-                    var url = "DetalleComprador.aspx";
-
                     Config.Usuario.IdPerfil = e.KeyValue == null ? 0 : int.Parse(e.KeyValue.ToString());
 
                     Config.Usuario.TipoPerfilSeleccionado = TipoPerfil.COMPRADOR;
 
                     Config.Usuario.NombrePerfil = e.Value == null ? string.Empty : e.Value.ToString();
 
-                    ASPxWebControl.RedirectOnCallback(url + "?Id=" + Config.Usuario.IdPerfil);
+                    ASPxWebControl.RedirectOnCallback("DetalleComprador.aspx?Id=" + Config.Usuario.IdPerfil);
                 }
             }
             catch (Exception ex)
