@@ -84,7 +84,7 @@ namespace Connecting.Web
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        protected void grid_RowDeleting(object sender, DevExpress.Web.Data.ASPxDataDeletingEventArgs e)
+        protected void grid_RowDeleting(object sender, ASPxDataDeletingEventArgs e)
         {
             e.Cancel = true;
 
@@ -100,7 +100,7 @@ namespace Connecting.Web
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        protected void grid_RowInserting(object sender, DevExpress.Web.Data.ASPxDataInsertingEventArgs e)
+        protected void grid_RowInserting(object sender, ASPxDataInsertingEventArgs e)
         {
             e.Cancel = true;
 
@@ -124,7 +124,7 @@ namespace Connecting.Web
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        protected void grid_RowUpdating(object sender, DevExpress.Web.Data.ASPxDataUpdatingEventArgs e)
+        protected void grid_RowUpdating(object sender, ASPxDataUpdatingEventArgs e)
         {
             e.Cancel = true;
 
