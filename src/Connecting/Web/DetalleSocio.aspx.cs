@@ -162,12 +162,12 @@ namespace Connecting.Web
         {
             var hlk = sender as ASPxHyperLink;
             var row = hlk.NamingContainer as GridViewDataItemTemplateContainer;
-            var item = gridDocumentosAdjuntos.GetRow(row.VisibleIndex);
+            var item = gridDocumentosAdjuntos.GetRow(row.VisibleIndex) as MmtSocioDocAdjunto;
           
             if (item != null)
             {
-                hlk.Text = ((MmtSocioDocAdjunto)item).NombreArchivo;
-                hlk.NavigateUrl = string.Format("javascript:MostrarArchivo('{0}');",((MmtSocioDocAdjunto)item).Ubicacion);
+                hlk.Text = item.NombreArchivo;
+                hlk.NavigateUrl = string.Format("javascript:MostrarArchivo('{0}');",item.Ubicacion);
             }
         }
     }
